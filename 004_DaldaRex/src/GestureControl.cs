@@ -1210,29 +1210,29 @@ namespace DaldaRex
 
             switch (GestureInfo.dwID)
                 {
-                case (int)GestureInterop.GestureId.GID_BEGIN:
+                case (int)GestureInterop.GID_BEGIN:
                     if (GestureStart != null)
                         GestureStart(Source, GestureInfo.dwSequenceID);
                     break;
-                case (int)GestureInterop.GestureId.GID_END:
+                case (int)GestureInterop.GID_END:
                     if (GestureEnd != null)
                         GestureEnd(Source, GestureInfo.dwSequenceID);
                     break;
-                case (int)GestureInterop.GestureId.GID_ZOOM:
+                case (int)GestureInterop.GID_ZOOM:
                     // SequenceStatus is built from the low three bits of dwFlags, which hold
                     // GF_BEGIN (1), GF_INERTIA (2) and GF_END (4).
                     if (GestureZoom != null)
                         GestureZoom(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.y, (int)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
-                case (int)GestureInterop.GestureId.GID_PAN:
+                case (int)GestureInterop.GID_PAN:
                     if (GesturePan != null)
                         GesturePan(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.y, (int)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
-                case (int)GestureInterop.GestureId.GID_ROTATE:
+                case (int)GestureInterop.GID_ROTATE:
                     // Only the GF_BEGIN message of a rotation raises GestureRotateStart, with the
                     // absolute angle. Every later message of the sequence, including the end,
                     // raises GestureRotation.
-                    if ((GestureInfo.dwFlags & (uint)GestureInterop.GestureFlags.GF_BEGIN) == (uint)GestureInterop.GestureFlags.GF_BEGIN)
+                    if ((GestureInfo.dwFlags & (uint)GestureInterop.GF_BEGIN) == (uint)GestureInterop.GF_BEGIN)
                         {
                         if (GestureRotateStart != null)
                             GestureRotateStart(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y));
@@ -1243,11 +1243,11 @@ namespace DaldaRex
                             GestureRotation(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                         }
                     break;
-                case (int)GestureInterop.GestureId.GID_TWOFINGERTAP:
+                case (int)GestureInterop.GID_TWOFINGERTAP:
                     if (GestureTwoTap != null)
                         GestureTwoTap(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.y, (int)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
-                case (int)GestureInterop.GestureId.GID_PRESSANDTAP:
+                case (int)GestureInterop.GID_PRESSANDTAP:
                     var finger1 = new Point((int)((GestureInfo.ullArguments >> 8) & 0xFF), (int)(GestureInfo.ullArguments & 0xFF));
                     var finger2 = new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y);
                     if (GesturePressAndTap != null)

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DesignerUILibrary;
+using DynamicUILibrary;
 
 namespace DaldaRex
 {

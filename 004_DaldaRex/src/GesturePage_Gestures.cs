@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using DesignerUILibrary;
+using DynamicUILibrary;
 using System.Runtime.InteropServices;
 
 namespace DaldaRex

@@ -5,7 +5,7 @@ namespace DaldaRex
 	/// <summary>
 	/// TouchMenu Item
 	/// </summary>
-	public class TouchMenuItem
+	public partial class TouchMenuItem
 	{
 		/// <summary>
 		/// Both fields start as null, so Text and Details return null until assigned.

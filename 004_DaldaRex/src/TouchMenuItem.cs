@@ -6,7 +6,7 @@ namespace DaldaRex
     /// <summary>
     /// Data holder for one menu entry: an image and a tip position. It has no behaviour of its own.
     /// </summary>
-    internal class TouchMenuItem
+    public partial class TouchMenuItem
     {
         /// <summary>
         /// Null until assigned.
