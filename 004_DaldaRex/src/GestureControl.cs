@@ -1222,11 +1222,11 @@ namespace DaldaRex
                     // SequenceStatus is built from the low three bits of dwFlags, which hold
                     // GF_BEGIN (1), GF_INERTIA (2) and GF_END (4).
                     if (GestureZoom != null)
-                        GestureZoom(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.y, (int)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GestureZoom(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
                 case (int)GestureInterop.GID_PAN:
                     if (GesturePan != null)
-                        GesturePan(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.y, (int)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GesturePan(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
                 case (int)GestureInterop.GID_ROTATE:
                     // Only the GF_BEGIN message of a rotation raises GestureRotateStart, with the
@@ -1245,7 +1245,7 @@ namespace DaldaRex
                     break;
                 case (int)GestureInterop.GID_TWOFINGERTAP:
                     if (GestureTwoTap != null)
-                        GestureTwoTap(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.y, (int)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GestureTwoTap(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
                 case (int)GestureInterop.GID_PRESSANDTAP:
                     var finger1 = new Point((int)((GestureInfo.ullArguments >> 8) & 0xFF), (int)(GestureInfo.ullArguments & 0xFF));

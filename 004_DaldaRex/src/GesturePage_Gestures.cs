@@ -137,10 +137,10 @@ namespace DaldaRex
                         // The low three bits of dwFlags are the Win32 begin, inertia and end
                         // flags, and higher bits are dropped. For example, 0x15 becomes 5, which
                         // keeps begin and end.
-                        if (GestureZoom != null) GestureZoom(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.y, (Int32)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                        if (GestureZoom != null) GestureZoom(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
                         break;
                     case GestureInterop.GID_PAN:
-                        if (GesturePan != null) GesturePan(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.y, (Int32)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                        if (GesturePan != null) GesturePan(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
                         break;
                     case GestureInterop.GID_ROTATE:
                         // A rotate message with the begin flag raises the start event. Every other
@@ -161,7 +161,7 @@ namespace DaldaRex
                         }
                         break;
                     case GestureInterop.GID_TWOFINGERTAP:
-                        if (GestureTwoTap != null) GestureTwoTap(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.y, (Int32)GestureInfo.ptsLocation.x), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                        if (GestureTwoTap != null) GestureTwoTap(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
                         break;
                     case GestureInterop.GID_PRESSANDTAP:
                         {

@@ -3,12 +3,12 @@ using System.Runtime.InteropServices;
 namespace DaldaRex
 {
 	/// <summary>
-	/// Sequential layout keeps declared order, so y occupies the first two bytes.
+	/// Sequential layout keeps declared order, so x occupies the first two bytes, as in Win32's POINTS.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential)]
 	public struct POINTS
 	{
-		public short y;
 		public short x;
+		public short y;
 	} 
 }
