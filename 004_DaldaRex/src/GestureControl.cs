@@ -115,6 +115,7 @@ namespace DaldaRex
             {
             if (WM_GESTURE == m.Msg)
                 {
+                bool handled = false;
                 try
                     {
                     // cbSize must hold the structure size before GetGestureInfo fills it, as the
@@ -123,19 +124,20 @@ namespace DaldaRex
                     gestureInfo.cbSize = (uint)Marshal.SizeOf((object)gestureInfo);
                     GestureInterop.GetGestureInfo(m.LParam, ref gestureInfo);
 
-                    bool handled = false;
                     // Handlers run inside the try, so an exception from them or from reading the
-                    // gesture is swallowed and the message goes to default processing.
+                    // gesture is swallowed and the message goes to default processing, once.
                     InternalHandleGestureEvent(this, gestureInfo, ref handled);
-                    // A gesture marked handled by any listener is not passed to default
-                    // processing.
-                    if (!handled)
-                        base.WndProc(ref m);
                     }
                 catch
                     {
-                    base.WndProc(ref m);
+                    handled = false;
                     }
+                // A gesture marked handled by any listener is not passed to default processing,
+                // which closes the gesture info handle, so it is closed here instead.
+                if (!handled)
+                    base.WndProc(ref m);
+                else
+                    GestureInterop.CloseGestureInfoHandle(m.LParam);
                 }
             else
                 {
@@ -229,8 +231,9 @@ namespace DaldaRex
             if (PageShiftStart != null)
                 PageShiftStart(direction, fromPage, toPage, ref allow);
 
-            // Call active page only if the shift is still allowed
-            if (allow)
+            // Call active page only if the shift is still allowed; with no page selected yet,
+            // as before the first ShiftHome, there is none to ask.
+            if (allow && fromPage != null)
                 fromPage.CallPageShiftStart(direction, toPage, ref allow);
 
             return allow;
@@ -243,8 +246,9 @@ namespace DaldaRex
             if (PageShifted != null)
                 PageShifted(direction, fromPage, toPage);
 
-            // Notify active page
-            fromPage.CallPageShifted(direction, toPage);
+            // Notify active page, if one was selected
+            if (fromPage != null)
+                fromPage.CallPageShifted(direction, toPage);
             }
 
         /// <summary>
@@ -427,6 +431,11 @@ namespace DaldaRex
                 // Reassigning the same page does nothing: no re-attach and no indicator refresh.
                 if (CurrentNavigationPage != value)
                     {
+                    // The page left no longer refreshes the indicators, so each page holds one
+                    // subscription however often it is selected.
+                    if (CurrentNavigationPage != null)
+                        CurrentNavigationPage.OnRefreshNavigationIndicators -= RefreshNavigationIndicators;
+
                     // Set Value
                     CurrentNavigationPage = value;
 
@@ -1248,7 +1257,8 @@ namespace DaldaRex
                         GestureTwoTap(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
                 case (int)GestureInterop.GID_PRESSANDTAP:
-                    var finger1 = new Point((int)((GestureInfo.ullArguments >> 8) & 0xFF), (int)(GestureInfo.ullArguments & 0xFF));
+                    // The low 32 bits hold the delta as Win32's POINTS: signed 16-bit x, then y.
+                    var finger1 = new Point((short)GestureInfo.ullArguments, (short)(GestureInfo.ullArguments >> 16));
                     var finger2 = new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y);
                     if (GesturePressAndTap != null)
                         GesturePressAndTap(Source, finger2, finger1, (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
@@ -1466,9 +1476,8 @@ namespace DaldaRex
             activeAngleDistance = 0;
             FormationAngleList.Clear();
 
-            // Formation sampling is re-armed per press only while ExtendedGestures is set.
-            if (ExtendedGestures)
-                advancedFormationActive = true;
+            // Formation sampling is armed per press only while ExtendedGestures is set.
+            advancedFormationActive = ExtendedGestures;
 
             // Each press starts unclassified; the type is decided once, by time during moves or on
             // release.
@@ -1727,13 +1736,15 @@ namespace DaldaRex
             panel_TransitionSimulation.Size = size;
             panel_TransitionSimulation.Visible = true;
 
-            // Runs synchronously on the calling thread: it sleeps 15 ms per step and calls the
-            // tick handler directly until the strip leaves the control, so the page switch waits
-            // for the animation. Example at the 633 px default width, shifting right: the strip
+            // Runs synchronously on the calling thread: it sleeps 15 ms per step, repaints the
+            // strip, which no message loop would paint meanwhile, and calls the tick handler
+            // directly until the strip leaves the control, so the page switch waits for the
+            // animation. Example at the 633 px default width, shifting right: the strip
             // starts at 601, steps by 126 to 475, 349, 223, 97 and -29, then hides.
             while (panel_TransitionSimulation.Visible)
                 {
                 System.Threading.Thread.Sleep(15);
+                panel_TransitionSimulation.Refresh();
                 timer_TransitionAnimation_Tick(null, null);
                 }
             }

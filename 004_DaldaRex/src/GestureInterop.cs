@@ -37,6 +37,9 @@ namespace DaldaRex
         [DllImport("user32.dll", EntryPoint = "GetGestureInfo")]
         public static extern bool GetGestureInfo(System.IntPtr hGestureInfo, ref GESTUREINFO GestureInfo);
 
+        [DllImport("user32.dll", EntryPoint = "CloseGestureInfoHandle")]
+        public static extern bool CloseGestureInfoHandle(System.IntPtr hGestureInfo);
+
         /// <summary>
         /// Convert the rotation angle from gesture arguments
         /// </summary>

@@ -92,6 +92,10 @@ namespace DaldaRex
         {
             if (m.Msg == WM_GESTURE)
             {
+                // Only a raw handler can set this flag, because the specific events below get
+                // no flag. After those events run, the message always reaches default
+                // processing, once, even when they throw.
+                bool handled = false;
                 try
                 {
                     GESTUREINFO gestureInfo = new GESTUREINFO();
@@ -100,17 +104,16 @@ namespace DaldaRex
                     // structure, or the call rejects it.
                     gestureInfo.cbSize = (uint)Marshal.SizeOf(gestureInfo);
                     GestureInterop.GetGestureInfo(gestureHandle, ref gestureInfo);
-                    // Only a raw handler can set this flag, because the specific events below get
-                    // no flag. After those events run, the message always reaches default
-                    // processing.
-                    bool handled = false;
                     InternalHandleGestureEvent(this, gestureInfo, ref handled);
-                    if (!handled) base.WndProc(ref m);
                 }
                 catch
                 {
-                    base.WndProc(ref m);
+                    handled = false;
                 }
+                // Default processing closes the gesture info handle; a handled gesture skips it,
+                // so the handle is closed here.
+                if (!handled) base.WndProc(ref m);
+                else GestureInterop.CloseGestureInfoHandle(m.LParam);
             }
             else
             {
@@ -165,10 +168,9 @@ namespace DaldaRex
                         break;
                     case GestureInterop.GID_PRESSANDTAP:
                         {
-                            // The low byte of ullArguments becomes the delta Y and the next byte
-                            // the delta X. For example, 0x0304 gives (3, 4). Both parts lie in
-                            // 0..255, so the delta is never negative.
-                            Point delta = new Point((Int32)(GestureInfo.ullArguments >> 8 & 0xff), (Int32)(GestureInfo.ullArguments & 0xff));
+                            // The low 32 bits of ullArguments hold the delta as Win32's POINTS:
+                            // signed 16-bit x, then y. For example, 0x012CFFFB gives (-5, 300).
+                            Point delta = new Point((Int16)GestureInfo.ullArguments, (Int16)(GestureInfo.ullArguments >> 16));
                             Point location = new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y);
                             if (GesturePressAndTap != null) GesturePressAndTap(Source, location, delta, (SequenceStatus)(GestureInfo.dwFlags & 7));
                         }

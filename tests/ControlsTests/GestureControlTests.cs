@@ -58,6 +58,16 @@ namespace ControlsTests
         }
 
         [Fact]
+        public void HomeShowsWhenNoPageIsSelectedYet()
+        {
+            var fresh = new GestureControl { HOME = new GesturePage() };
+            fresh.PageShifted += (d, from, to) => log.Add(d + " from " + (from == null ? "no page" : "a page"));
+            Assert.True(fresh.ShiftHome());
+            Assert.Same(fresh.HOME, fresh.SelectedPage);
+            Assert.Equal(new[] { "Home from no page" }, log);
+        }
+
+        [Fact]
         public void AVetoOnTheControlOrThePageKeepsThePage()
         {
             control.PageShifted += (d, from, to) => log.Add("shifted");

@@ -23,13 +23,15 @@ namespace ControlsTests
         }
 
         // WM_GESTURE as Windows delivers it: LParam is the gesture handle, here the stand-in's
-        // pointer to a filled GESTUREINFO, located at (10, 20) in sequence 7.
+        // pointer to a filled GESTUREINFO in sequence 7, located at (10, 20) packed as Win32's
+        // POINTS: x in the low word.
         static void Deliver(Control target, Proc wndProc, uint id, uint flags, ulong arguments)
         {
-            var info = new GESTUREINFO { dwID = id, dwFlags = flags, dwSequenceID = 7, ullArguments = arguments, ptsLocation = new POINTS { x = 10, y = 20 } };
+            var info = new GESTUREINFO { dwID = id, dwFlags = flags, dwSequenceID = 7, ullArguments = arguments };
             info.cbSize = (uint)Marshal.SizeOf(info);
             IntPtr handle = Marshal.AllocHGlobal((int)info.cbSize);
             Marshal.StructureToPtr(info, handle, false);
+            Marshal.WriteInt32(handle, (int)Marshal.OffsetOf(typeof(GESTUREINFO), "ptsLocation"), 10 | 20 << 16);
             var message = Message.Create(target.Handle, 0x0119, IntPtr.Zero, handle);
             wndProc(ref message);
             Marshal.FreeHGlobal(handle);
@@ -58,7 +60,7 @@ namespace ControlsTests
             host.Send(5, 1, 65535);
             host.Send(5, 4, 0);
             host.Send(6, 4, 30);
-            host.Send(7, 0, 0x0304);
+            host.Send(7, 0, 0x012CFFFB);
             host.Send(2, 0, 0);
             host.Send(99, 0, 0);
             Assert.Equal(new[]
@@ -69,7 +71,7 @@ namespace ControlsTests
                 "rotate start " + Math.Round(TwoPi, 4) + " {X=10,Y=20}",
                 "rotation " + Math.Round(-TwoPi, 4) + " {X=10,Y=20} Last",
                 "two tap 30 {X=10,Y=20} Last",
-                "press and tap {X=10,Y=20} {X=3,Y=4} Undefined",
+                "press and tap {X=10,Y=20} {X=-5,Y=300} Undefined",
                 "end 7",
                 "unknown 99",
             }, log);
@@ -103,16 +105,16 @@ namespace ControlsTests
             page.GestureUnknown += info => log.Add("unknown " + info.dwID);
 
             foreach (uint id in new uint[] { 1, 2, 3, 4, 5, 6, 7, 8 })
-                page.Send(id, id == 5 ? 1u : 5u, 0x0304);
+                page.Send(id, id == 5 ? 1u : 5u, 0x012CFFFB);
             page.Send(5, 2, 0);
             Assert.Equal(new[]
             {
                 "start 7",
-                "zoom 772 {X=10,Y=20} 5",
-                "pan 772 {X=10,Y=20} 5",
+                "zoom 19726331 {X=10,Y=20} 5",
+                "pan 19726331 {X=10,Y=20} 5",
                 "rotate start {X=10,Y=20}",
-                "two tap 772 {X=10,Y=20}",
-                "press and tap {X=10,Y=20} {X=3,Y=4}",
+                "two tap 19726331 {X=10,Y=20}",
+                "press and tap {X=10,Y=20} {X=-5,Y=300}",
                 "unknown 8",
                 "rotation {X=10,Y=20} Continue",
             }, log);
