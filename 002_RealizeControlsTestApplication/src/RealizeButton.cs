@@ -28,13 +28,15 @@ namespace RealizeControlsTestApplication
 			// and 4 and a 52x40 picture.
 			offsetX = this.Width / 10;
 			offsetY = this.Height / 10;
+			// The looks being replaced are released once the new ones are in place.
+			System.Drawing.Image oldIdle = idleImage, oldPushed = pushedImage, oldDisabled = disabledImage;
 
 			// idle
 			idleImage = new System.Drawing.Bitmap ( this.Width, this.Height );
 			System.Drawing.Graphics gIdle = System.Drawing.Graphics.FromImage ( idleImage );
 			// Order matters: background first, then picture, then frame on top, so the frame
 			// overlays the picture edges.
-			gIdle.FillRectangle(new System.Drawing.SolidBrush(actualBackColor), 0, 0, this.Width, this.Height);
+			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) gIdle.FillRectangle(back, 0, 0, this.Width, this.Height);
 
 			// With no picture, only the background and frame are drawn.
 			if(realizeButtonImg != null) gIdle.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
@@ -45,8 +47,9 @@ namespace RealizeControlsTestApplication
 
 			// pushed
 			pushedImage = new System.Drawing.Bitmap ( this.Width, this.Height );
+			gIdle.Dispose ();
 			gIdle = System.Drawing.Graphics.FromImage ( pushedImage );
-			gIdle.FillRectangle(new System.Drawing.SolidBrush(actualBackColor), 0, 0, this.Width, this.Height);
+			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) gIdle.FillRectangle(back, 0, 0, this.Width, this.Height);
 
 			if(realizeButtonImg != null) gIdle.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
 
@@ -56,16 +59,21 @@ namespace RealizeControlsTestApplication
 
 			// disabled
 			disabledImage = new System.Drawing.Bitmap ( this.Width, this.Height );
+			gIdle.Dispose ();
 			gIdle = System.Drawing.Graphics.FromImage ( disabledImage );
-			gIdle.FillRectangle(new System.Drawing.SolidBrush(actualBackColor), 0, 0, this.Width, this.Height);
+			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) gIdle.FillRectangle(back, 0, 0, this.Width, this.Height);
 
 			if(realizeButtonImg != null) gIdle.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
 
 			// draw Button
 			gIdle.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
 			gIdle.DrawImage ( FrameDisabled, 0, 0, this.Width, this.Height);
+			gIdle.Dispose ();
 
 			DrawIdleImage ();
+			if(oldIdle != null) oldIdle.Dispose ();
+			if(oldPushed != null) oldPushed.Dispose ();
+			if(oldDisabled != null) oldDisabled.Dispose ();
 		}
 
 		/// <summary>

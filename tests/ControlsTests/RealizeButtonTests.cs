@@ -76,7 +76,9 @@ namespace ControlsTests
         public void LooksAreRebuiltOnResize()
         {
             var button = OnForm(Color.Green);
+            Image replaced = button.BackgroundImage;
             button.Size = new Size(128, 96);
+            Assert.Throws<System.ArgumentException>(() => replaced.Width);
             Assert.Equal(new Size(128, 96), button.BackgroundImage.Size);
             Assert.Equal(Color.White.ToArgb(), At(button, 10, 48).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), At(button, 14, 48).ToArgb());
