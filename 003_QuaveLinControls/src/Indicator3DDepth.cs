@@ -61,6 +61,8 @@ namespace QuaveLin.Controls
         //Обновить внешнее представление контрола
         protected void RefreshState()
         {
+            // Each resource read is a new bitmap, so the one replaced below is released.
+            Image oldImage = pictureBox_Led.Image;
             // Lit only when both enabled and on; any other combination shows the dark image of the
             // same colour.
             if ((Enabled) && (On))
@@ -103,14 +105,16 @@ namespace QuaveLin.Controls
                 }
 
             }
+            if (oldImage != null && oldImage != pictureBox_Led.Image)
+                oldImage.Dispose();
         }
 
         //Устанавливает активность контрола
         //Скрывает свойство Enabled базового класса
         public new bool Enabled
         {
-            // This hides base.Enabled rather than overriding it, so setting Enabled through a
-            // Control or UserControl reference skips RefreshState and leaves the image unchanged.
+            // This hides base.Enabled rather than overriding it; setting Enabled through a Control
+            // or UserControl reference, or disabling the parent, refreshes through OnEnabledChanged.
             get
             {
                 return base.Enabled;
@@ -121,6 +125,12 @@ namespace QuaveLin.Controls
                 base.Enabled = value;
                 RefreshState();
             }
+        }
+
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            RefreshState();
         }
     }
 }
