@@ -34,6 +34,11 @@ namespace DynamicUILibrary
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                foreach (Bitmap piece in Pieces) if (piece != null) piece.Dispose();
+                if (internalFrameMarginPen != Pens.Blue) internalFrameMarginPen.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -106,6 +111,8 @@ namespace DynamicUILibrary
 
             // Without an image the earlier pieces are kept as they are.
             if (null == internalFrameImage) return;
+            // The earlier pieces are released once the new ones are cut.
+            Bitmap[] oldPieces = Pieces;
 
             top = internalFrameMargin.Top;
             bottom = internalFrameMargin.Bottom;
@@ -197,6 +204,13 @@ namespace DynamicUILibrary
             tempImage = ImgBR;
             if (tempImage != null) DrawSegmentOnImage(tempImage, Rectangle.FromLTRB(imgSegmentWidth - tempImage.Width - 1, imgHeight - bottom,
                 imgSegmentWidth, imgHeight - bottom + tempImage.Height - 1));
+
+            foreach (Bitmap piece in oldPieces) if (piece != null) piece.Dispose();
+        }
+
+        private Bitmap[] Pieces
+        {
+            get { return new Bitmap[] { ImgTL, ImgTC, ImgTR, ImgML, ImgMC, ImgMR, ImgBL, ImgBC, ImgBR }; }
         }
 
         /// <summary>
@@ -234,8 +248,9 @@ namespace DynamicUILibrary
             set
             {
                 internalFrameMarginColor = value;
-                // A new pen is made on every colour change; the default pen before any set is the
-                // shared blue system pen.
+                // A new pen is made on every colour change and the one it replaces is released;
+                // the default pen before any set is the shared blue system pen, which stays.
+                if (internalFrameMarginPen != Pens.Blue) internalFrameMarginPen.Dispose();
                 internalFrameMarginPen = new Pen(internalFrameMarginColor);
                 Refresh();
             }
