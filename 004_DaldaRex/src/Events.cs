@@ -6,7 +6,7 @@ namespace DaldaRex
 	/// <summary>
 	/// Generic arguments for double parameters
 	/// </summary>
-	public delegate void GestureRotationEventHandler(Control Source, double Angle, Point Cente, SequenceStatus Statusr);
+	public delegate void GestureRotationEventHandler(Control Source, double Angle, Point Center, SequenceStatus Status);
 	/// <summary>
 	/// Generic arguments for tap events
 	/// </summary>
