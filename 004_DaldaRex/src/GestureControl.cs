@@ -587,7 +587,7 @@ namespace DaldaRex
             PageExtensionShift(direction);
             }
 
-        private void MultiTouchNavigator_ControlAdded(object sender, ControlEventArgs e)
+        private void GestureControl_ControlAdded(object sender, ControlEventArgs e)
             {
             }
 
@@ -2037,7 +2037,7 @@ namespace DaldaRex
             this.Controls.Add(this.panel_R);
             this.Name = "GestureControl";
             this.Size = new Size(633, 423);
-            this.ControlAdded += new ControlEventHandler(this.MultiTouchNavigator_ControlAdded);
+            this.ControlAdded += new ControlEventHandler(this.GestureControl_ControlAdded);
             this.MouseClick += new MouseEventHandler(this.GestureControl_MouseClick);
             this.MouseMove += new MouseEventHandler(this.GestureControl_MouseMove);
             this.panel_Arrows.ResumeLayout(false);

@@ -40,7 +40,7 @@ namespace DaldaRex
         {
             // Relays the base wheel event to the redeclared MouseWheel event, which is marked
             // browsable so it appears in the designer.
-            base.MouseWheel += new MouseEventHandler(GestureControl_MouseWheel);
+            base.MouseWheel += new MouseEventHandler(GesturePage_MouseWheel);
         }
 
         /// <summary>

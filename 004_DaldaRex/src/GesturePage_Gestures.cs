@@ -78,7 +78,7 @@ namespace DaldaRex
         /// <summary>
         /// handle new event ADAPTER
         /// </summary>
-        private void GestureControl_MouseWheel(object sender, MouseEventArgs e)
+        private void GesturePage_MouseWheel(object sender, MouseEventArgs e)
         {
             // Does nothing when no handler is attached to the redeclared event.
             if (MouseWheel != null) MouseWheel(sender, e);
