@@ -617,7 +617,7 @@ namespace DaldaRex
             //
             //   Name:
             //     The name of the control.
-            internal void EnableDesing(Control control, string Name)
+            internal void EnableDesign(Control control, string Name)
                 {
                 // EnableDesignMode is protected in ParentControlDesigner; this internal wrapper
                 // lets code in this assembly enable design mode for a child.
@@ -772,7 +772,7 @@ namespace DaldaRex
         /// <summary>
         /// Number of degrees when evaluating peroendicular navigation
         /// </summary>
-        private double pagingAngleThresshold = 25;
+        private double pagingAngleThreshold = 25;
         [Description("Interval used to evaluate whether this is a Paging operation or Content Manipulation"), Category("MultiTouch"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public int PagingTestInterval
             {
@@ -849,12 +849,12 @@ namespace DaldaRex
 
         [Description("Gesture indicating that the user completed a full circle"), Category("MultiTouch"), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public event GestureCircleEventHandler GestureCircle;
-        private void CirclationDetected(bool clockwise)
+        private void CircleDetected(bool clockwise)
             {
             // Check if need to serve a Single Page Based event
             bool handled = false;
             // Page handler first; GestureCircle fires only if the page left handled false.
-            SelectedPage.CirclationDetected(clockwise, ref handled);
+            SelectedPage.CircleDetected(clockwise, ref handled);
             if (!handled)
                 if (GestureCircle != null) // Call Event Handler only if need to process event because serving single page did not handle this event
                     GestureCircle(this, clockwise, ref handled);
@@ -1056,7 +1056,7 @@ namespace DaldaRex
             else if (target < 180 && angle > 180)
                 target += 360;
 
-            if (Math.Abs(angle-target) < pagingAngleThresshold)
+            if (Math.Abs(angle-target) < pagingAngleThreshold)
                 return true;
 
             return false;
@@ -1123,21 +1123,21 @@ namespace DaldaRex
             {
             // GetChildAtPoint finds the edge bar under the click. A click on a bar shifts toward
             // that side through the same link and veto checks as a swipe.
-            Control sndr = GetChildAtPoint(e.Location);
+            Control child = GetChildAtPoint(e.Location);
 
-            if (sndr == panel_L)
+            if (child == panel_L)
                 {
                 ShiftLeft();
                 }
-            else if (sndr == panel_R)
+            else if (child == panel_R)
                 {
                 ShiftRight();
                 }
-            else if (sndr == panel_T)
+            else if (child == panel_T)
                 {
                 ShiftUp();
                 }
-            else if (sndr == panel_B)
+            else if (child == panel_B)
                 {
                 ShiftDown();
                 }
@@ -1258,10 +1258,10 @@ namespace DaldaRex
                     break;
                 case (int)GestureInterop.GID_PRESSANDTAP:
                     // The low 32 bits hold the delta as Win32's POINTS: signed 16-bit x, then y.
-                    var finger1 = new Point((short)GestureInfo.ullArguments, (short)(GestureInfo.ullArguments >> 16));
-                    var finger2 = new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y);
+                    var delta = new Point((short)GestureInfo.ullArguments, (short)(GestureInfo.ullArguments >> 16));
+                    var location = new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y);
                     if (GesturePressAndTap != null)
-                        GesturePressAndTap(Source, finger2, finger1, (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GesturePressAndTap(Source, location, delta, (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
                 // Any other gesture ID goes to GestureUnknown.
                 default:
@@ -1645,15 +1645,15 @@ namespace DaldaRex
                                     // 0 marks all four, then the step 0 → 1 gives -1, clockwise. A
                                     // jump to the opposite quadrant (±2) reports nothing and
                                     // leaves the track as it is.
-                                    int control = lastAngleCircleQuadrant - quadrant;
+                                    int quadrantStep = lastAngleCircleQuadrant - quadrant;
 
                                     // Ignore Upper changes. South Changes are ignored too since we might be evaluating the last (very rare)
-                                    if (2 != Math.Abs(control))
+                                    if (2 != Math.Abs(quadrantStep))
                                         {
                                         bool clockwise = true;
-                                        if (1 == control || -3 == control) { clockwise = false; }
+                                        if (1 == quadrantStep || -3 == quadrantStep) { clockwise = false; }
 
-                                        CirclationDetected(clockwise);
+                                        CircleDetected(clockwise);
                                         // Restarting from the current quadrant means the next
                                         // circle needs another full sweep.
                                         ResetCircleQuadrantsTrack(angleInt32);
@@ -1685,7 +1685,7 @@ namespace DaldaRex
                 }
             }
 
-        private void ResetCircleQuadrantsTrack(int dwAngle)
+        private void ResetCircleQuadrantsTrack(int angleInt32)
             {
             for (int n = 0; n < angleCircleQuadrants.Length; n++)
                 {
@@ -1693,7 +1693,7 @@ namespace DaldaRex
                 }
 
             // The starting quadrant counts as visited, so three more quadrants complete the set.
-            lastAngleCircleQuadrant = GetAngleQuadrant(dwAngle);
+            lastAngleCircleQuadrant = GetAngleQuadrant(angleInt32);
             angleCircleQuadrants[lastAngleCircleQuadrant] = true;
             }
 

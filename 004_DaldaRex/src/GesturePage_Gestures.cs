@@ -193,7 +193,7 @@ namespace DaldaRex
         /// Raised when a full circle is detected. With no subscribers, handled is left as given, so
         /// the caller's default decides.
         /// </summary>
-        internal void CirclationDetected(bool clockwise, ref bool handled)
+        internal void CircleDetected(bool clockwise, ref bool handled)
         {
             if (GestureCircle != null)
             {
