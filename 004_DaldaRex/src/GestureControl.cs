@@ -70,14 +70,9 @@ namespace DaldaRex
         private TouchEngine TouchEngineHelper = new TouchEngine();
 
         /// <summary>
-        /// Windows message carrying gesture information
-        /// </summary>
-        private const int WM_GESTURE = 0x0119;
-
-        /// <summary>
         /// Bits of the gesture flags that describe the sequence status
         /// </summary>
-        private const uint SequenceFlagsMask = 7;
+        internal const uint SequenceFlagsMask = 7;
 
         public GestureControl()
             {
@@ -113,7 +108,7 @@ namespace DaldaRex
         /// <param name="m"></param>
         protected override void WndProc(ref Message m)
             {
-            if (WM_GESTURE == m.Msg)
+            if (GestureInterop.WM_GESTURE == m.Msg)
                 {
                 bool handled = false;
                 try
@@ -121,7 +116,7 @@ namespace DaldaRex
                     // cbSize must hold the structure size before GetGestureInfo fills it, as the
                     // Win32 call requires.
                     GESTUREINFO gestureInfo = new GESTUREINFO();
-                    gestureInfo.cbSize = (uint)Marshal.SizeOf((object)gestureInfo);
+                    gestureInfo.cbSize = (uint)Marshal.SizeOf(gestureInfo);
                     GestureInterop.GetGestureInfo(m.LParam, ref gestureInfo);
 
                     // Handlers run inside the try, so an exception from them or from reading the
@@ -600,11 +595,6 @@ namespace DaldaRex
             public override void Initialize(IComponent component)
                 {
                 base.Initialize(component);
-
-                if (Control is GestureControl)
-                    {
-                    var control = (GestureControl)Control;
-                    }
                 }
 
             //
@@ -950,8 +940,7 @@ namespace DaldaRex
 
             // Returns an absolute value (independent from screen size) where Up = 0, Right = 0.5b Down = 1.0
             // So the value can be easily compared to compass values and turned into quadrant codes and hex values
-            Int32 angleInt32 = Int32.MaxValue - (int)(angle * Int32.MaxValue / Math.PI);
-            return angleInt32;
+            return Int32.MaxValue - (int)(angle * Int32.MaxValue / Math.PI);
             }
 
         /// <summary>
@@ -962,8 +951,7 @@ namespace DaldaRex
             {
             // Half a turn equals Int32.MaxValue, so the result is degrees clockwise from up: right
             // ≈ 90, down 180, and left, being negative in this encoding, ≈ -90.
-            double angle_value = (((double)angleInt32 * 180) / Int32.MaxValue);
-            return angle_value;
+            return (((double)angleInt32 * 180) / Int32.MaxValue);
             }
 
         /// <summary>
@@ -1219,47 +1207,47 @@ namespace DaldaRex
 
             switch (GestureInfo.dwID)
                 {
-                case (int)GestureInterop.GID_BEGIN:
+                case GestureInterop.GID_BEGIN:
                     if (GestureStart != null)
                         GestureStart(Source, GestureInfo.dwSequenceID);
                     break;
-                case (int)GestureInterop.GID_END:
+                case GestureInterop.GID_END:
                     if (GestureEnd != null)
                         GestureEnd(Source, GestureInfo.dwSequenceID);
                     break;
-                case (int)GestureInterop.GID_ZOOM:
+                case GestureInterop.GID_ZOOM:
                     // SequenceStatus is built from the low three bits of dwFlags, which hold
                     // GF_BEGIN (1), GF_INERTIA (2) and GF_END (4).
                     if (GestureZoom != null)
-                        GestureZoom(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GestureZoom(Source, GestureInfo.ullArguments, new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
-                case (int)GestureInterop.GID_PAN:
+                case GestureInterop.GID_PAN:
                     if (GesturePan != null)
-                        GesturePan(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GesturePan(Source, GestureInfo.ullArguments, new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
-                case (int)GestureInterop.GID_ROTATE:
+                case GestureInterop.GID_ROTATE:
                     // Only the GF_BEGIN message of a rotation raises GestureRotateStart, with the
                     // absolute angle. Every later message of the sequence, including the end,
                     // raises GestureRotation.
-                    if ((GestureInfo.dwFlags & (uint)GestureInterop.GF_BEGIN) == (uint)GestureInterop.GF_BEGIN)
+                    if ((GestureInfo.dwFlags & GestureInterop.GF_BEGIN) == GestureInterop.GF_BEGIN)
                         {
                         if (GestureRotateStart != null)
-                            GestureRotateStart(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y));
+                            GestureRotateStart(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y));
                         }
                     else
                         {
                         if (GestureRotation != null)
-                            GestureRotation(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                            GestureRotation(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                         }
                     break;
-                case (int)GestureInterop.GID_TWOFINGERTAP:
+                case GestureInterop.GID_TWOFINGERTAP:
                     if (GestureTwoTap != null)
-                        GestureTwoTap(Source, GestureInfo.ullArguments, new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
+                        GestureTwoTap(Source, GestureInfo.ullArguments, new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;
-                case (int)GestureInterop.GID_PRESSANDTAP:
+                case GestureInterop.GID_PRESSANDTAP:
                     // The low 32 bits hold the delta as Win32's POINTS: signed 16-bit x, then y.
                     var delta = new Point((short)GestureInfo.ullArguments, (short)(GestureInfo.ullArguments >> 16));
-                    var location = new Point((int)GestureInfo.ptsLocation.x, (int)GestureInfo.ptsLocation.y);
+                    var location = new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y);
                     if (GesturePressAndTap != null)
                         GesturePressAndTap(Source, location, delta, (SequenceStatus)(GestureInfo.dwFlags & SequenceFlagsMask));
                     break;

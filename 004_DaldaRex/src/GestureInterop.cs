@@ -49,7 +49,7 @@ namespace DaldaRex
         {
             // Maps the 0..65535 argument linearly onto -2π..+2π radians: 0 gives about -6.283,
             // 32767.5 gives 0, and 65535 gives about +6.283.
-            return (((double)((paramAngle / 65535.0) * 4.0 * 3.14159265)) - 6.2831853);
+            return (((paramAngle / 65535.0) * 4.0 * 3.14159265) - 6.2831853);
         }
     }
 

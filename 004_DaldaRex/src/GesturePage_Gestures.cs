@@ -10,11 +10,6 @@ namespace DaldaRex
 {
     partial class GesturePage
     {
-        /// <summary>
-        /// Windows message that carries system gesture input.
-        /// </summary>
-        private const int WM_GESTURE = 0x0119;
-
         #region ** EVENTS **        
         [Description("Raw Gesture event as it is sent by the system. Set handled to true to override the specific events dispatch chain")]
         [Category("MultiTouch")]
@@ -90,7 +85,7 @@ namespace DaldaRex
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == WM_GESTURE)
+            if (m.Msg == GestureInterop.WM_GESTURE)
             {
                 // Only a raw handler can set this flag, because the specific events below get
                 // no flag. After those events run, the message always reaches default
@@ -140,10 +135,10 @@ namespace DaldaRex
                         // The low three bits of dwFlags are the Win32 begin, inertia and end
                         // flags, and higher bits are dropped. For example, 0x15 becomes 5, which
                         // keeps begin and end.
-                        if (GestureZoom != null) GestureZoom(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                        if (GestureZoom != null) GestureZoom(Source, GestureInfo.ullArguments, new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & GestureControl.SequenceFlagsMask));
                         break;
                     case GestureInterop.GID_PAN:
-                        if (GesturePan != null) GesturePan(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                        if (GesturePan != null) GesturePan(Source, GestureInfo.ullArguments, new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & GestureControl.SequenceFlagsMask));
                         break;
                     case GestureInterop.GID_ROTATE:
                         // A rotate message with the begin flag raises the start event. Every other
@@ -152,27 +147,27 @@ namespace DaldaRex
                         {
                             if (GestureRotateStart != null)
                             {
-                                GestureRotateStart(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y));
+                                GestureRotateStart(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y));
                             }
                         }
                         else
                         {
                             if (GestureRotation != null)
                             {
-                                GestureRotation(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                                GestureRotation(Source, GestureInterop.GID_ROTATE_ANGLE_FROM_ARGUMENT(GestureInfo.ullArguments), new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & GestureControl.SequenceFlagsMask));
                             }
                         }
                         break;
                     case GestureInterop.GID_TWOFINGERTAP:
-                        if (GestureTwoTap != null) GestureTwoTap(Source, GestureInfo.ullArguments, new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & 7));
+                        if (GestureTwoTap != null) GestureTwoTap(Source, GestureInfo.ullArguments, new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y), (SequenceStatus)(GestureInfo.dwFlags & GestureControl.SequenceFlagsMask));
                         break;
                     case GestureInterop.GID_PRESSANDTAP:
                         {
                             // The low 32 bits of ullArguments hold the delta as Win32's POINTS:
                             // signed 16-bit x, then y. For example, 0x012CFFFB gives (-5, 300).
                             Point delta = new Point((Int16)GestureInfo.ullArguments, (Int16)(GestureInfo.ullArguments >> 16));
-                            Point location = new Point((Int32)GestureInfo.ptsLocation.x, (Int32)GestureInfo.ptsLocation.y);
-                            if (GesturePressAndTap != null) GesturePressAndTap(Source, location, delta, (SequenceStatus)(GestureInfo.dwFlags & 7));
+                            Point location = new Point(GestureInfo.ptsLocation.x, GestureInfo.ptsLocation.y);
+                            if (GesturePressAndTap != null) GesturePressAndTap(Source, location, delta, (SequenceStatus)(GestureInfo.dwFlags & GestureControl.SequenceFlagsMask));
                         }
                         break;
                     default:
