@@ -43,21 +43,21 @@ namespace QuaveLin.Controls
             // Edges span the client area minus two fixed-size corners. At 800x600 with 40-pixel
             // edges, top and bottom get 720 and left and right get 520. With 40-pixel edges, the
             // 80x80 MinimumSize keeps both lengths at zero or above.
-            int styleSheetHeight = this.ClientRectangle.Right - width * 2;//Ширина горизонтальных рамок
-            int styleSheetWidth = this.ClientRectangle.Bottom - height * 2;//Высота вертикальных рамок
+            int horizontalFrameWidth = this.ClientRectangle.Right - width * 2;//Ширина горизонтальных рамок
+            int verticalFrameHeight = this.ClientRectangle.Bottom - height * 2;//Высота вертикальных рамок
 
-            pictureBox_Top.Width = styleSheetHeight;
-            pictureBox_Bottom.Width = styleSheetHeight;
-            pictureBox_Left.Height = styleSheetWidth;
-            pictureBox_Right.Height = styleSheetWidth;
+            pictureBox_Top.Width = horizontalFrameWidth;
+            pictureBox_Bottom.Width = horizontalFrameWidth;
+            pictureBox_Left.Height = verticalFrameHeight;
+            pictureBox_Right.Height = verticalFrameHeight;
 
             // Far-side pieces sit one edge-length past the stretched span: right x = 720 + 40 =
             // 760, bottom y = 520 + 40 = 560.
-            pictureBox_Bottom.Location = new Point(width, styleSheetWidth + height);
-            pictureBox_BL.Location = new Point(0, styleSheetWidth + height);
-            pictureBox_Right.Location = new Point(styleSheetHeight + width, height);
-            pictureBox_TR.Location = new Point(styleSheetHeight + width, 0);
-            pictureBox_BR.Location = new Point(styleSheetHeight + width, styleSheetWidth + height);
+            pictureBox_Bottom.Location = new Point(width, verticalFrameHeight + height);
+            pictureBox_BL.Location = new Point(0, verticalFrameHeight + height);
+            pictureBox_Right.Location = new Point(horizontalFrameWidth + width, height);
+            pictureBox_TR.Location = new Point(horizontalFrameWidth + width, 0);
+            pictureBox_BR.Location = new Point(horizontalFrameWidth + width, verticalFrameHeight + height);
         }
         //"Внешний" цвет для замены рамки
         public Color OuterBackColor
