@@ -352,7 +352,7 @@ namespace DynamicUILibrary
 
         private void DynamicPanel_ControlAdded(object sender, ControlEventArgs e)
         {
-            Button Temp;
+            Button button;
 
             // The exact type is compared, so classes derived from Button are not styled here.
             if (typeof(Button) == e.Control.GetType())
@@ -361,12 +361,12 @@ namespace DynamicUILibrary
                 // assigned; otherwise they keep their own look.
                 if (TemplateButtonPresetButton != null)
                 {
-                    Temp = e.Control as Button;
-                    Temp.Size = TemplateButtonPresetButton.Size;
-                    Temp.ForeColor = TemplateButtonPresetButton.ForeColor;
-                    Temp.Image = TemplateButtonPresetButton.Image;
-                    Temp.ImageAlign = TemplateButtonPresetButton.ImageAlign;
-                    Temp.Font = TemplateButtonPresetButton.Font;
+                    button = e.Control as Button;
+                    button.Size = TemplateButtonPresetButton.Size;
+                    button.ForeColor = TemplateButtonPresetButton.ForeColor;
+                    button.Image = TemplateButtonPresetButton.Image;
+                    button.ImageAlign = TemplateButtonPresetButton.ImageAlign;
+                    button.Font = TemplateButtonPresetButton.Font;
                 }
             }
         }
