@@ -33,42 +33,42 @@ namespace RealizeControlsTestApplication
 
 			// idle
 			idleImage = new System.Drawing.Bitmap ( this.Width, this.Height );
-			System.Drawing.Graphics gIdle = System.Drawing.Graphics.FromImage ( idleImage );
+			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage ( idleImage );
 			// Order matters: background first, then picture, then frame on top, so the frame
 			// overlays the picture edges.
-			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) gIdle.FillRectangle(back, 0, 0, this.Width, this.Height);
+			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) graphics.FillRectangle(back, 0, 0, this.Width, this.Height);
 
 			// With no picture, only the background and frame are drawn.
-			if(realizeButtonImg != null) gIdle.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
+			if(realizeButtonImg != null) graphics.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
 
 			// draw Button
-			gIdle.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-			gIdle.DrawImage ( FrameOuter, 0, 0, this.Width, this.Height);
+			graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+			graphics.DrawImage ( FrameOuter, 0, 0, this.Width, this.Height);
 
 			// pushed
 			pushedImage = new System.Drawing.Bitmap ( this.Width, this.Height );
-			gIdle.Dispose ();
-			gIdle = System.Drawing.Graphics.FromImage ( pushedImage );
-			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) gIdle.FillRectangle(back, 0, 0, this.Width, this.Height);
+			graphics.Dispose ();
+			graphics = System.Drawing.Graphics.FromImage ( pushedImage );
+			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) graphics.FillRectangle(back, 0, 0, this.Width, this.Height);
 
-			if(realizeButtonImg != null) gIdle.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
+			if(realizeButtonImg != null) graphics.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
 
 			// draw Button
-			gIdle.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-			gIdle.DrawImage ( FramePushed, 0, 0, this.Width, this.Height);
+			graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+			graphics.DrawImage ( FramePushed, 0, 0, this.Width, this.Height);
 
 			// disabled
 			disabledImage = new System.Drawing.Bitmap ( this.Width, this.Height );
-			gIdle.Dispose ();
-			gIdle = System.Drawing.Graphics.FromImage ( disabledImage );
-			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) gIdle.FillRectangle(back, 0, 0, this.Width, this.Height);
+			graphics.Dispose ();
+			graphics = System.Drawing.Graphics.FromImage ( disabledImage );
+			using (System.Drawing.SolidBrush back = new System.Drawing.SolidBrush(actualBackColor)) graphics.FillRectangle(back, 0, 0, this.Width, this.Height);
 
-			if(realizeButtonImg != null) gIdle.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
+			if(realizeButtonImg != null) graphics.DrawImage ( realizeButtonImg , offsetX, offsetY, this.Width-offsetX*2, this.Height-offsetY*2);
 
 			// draw Button
-			gIdle.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-			gIdle.DrawImage ( FrameDisabled, 0, 0, this.Width, this.Height);
-			gIdle.Dispose ();
+			graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+			graphics.DrawImage ( FrameDisabled, 0, 0, this.Width, this.Height);
+			graphics.Dispose ();
 
 			DrawIdleImage ();
 			if(oldIdle != null) oldIdle.Dispose ();
